@@ -3,8 +3,6 @@ using System.ComponentModel;
 
 namespace NorvoNix
 {
-    public delegate void AccelerationChangeEventHandler(object sender, AccelerationChangeEventArgs e);
-
     /// <summary>
     /// Client for a remote accelerometer. It has room for 2 axes. An event fires when an axis moves
     /// by at least its trigger from the value that fired last.

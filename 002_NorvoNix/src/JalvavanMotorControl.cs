@@ -3,9 +3,6 @@ using System.ComponentModel;
 
 namespace NorvoNix
 {
-    public delegate void InputChangeEventHandler(object sender, InputChangeEventArgs e);
-    public delegate void MotorChangeEventHandler(object sender, MotorChangeEventArgs e);
-
     /// <summary>
     /// Client for a remote motor control board. Fixed arrays hold 4 inputs and 2 motors, so the
     /// device table row must not report more.

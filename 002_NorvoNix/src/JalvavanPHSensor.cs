@@ -3,8 +3,6 @@ using System.ComponentModel;
 
 namespace NorvoNix
 {
-    public delegate void PHChangeEventHandler(object sender, PHChangeEventArgs e);
-
     /// <summary>
     /// Client for a remote pH sensor with one reading and one change threshold.
     /// </summary>

@@ -3,8 +3,6 @@ using System.ComponentModel;
 
 namespace NorvoNix
 {
-    public delegate void TemperatureChangeEventHandler(object sender, TemperatureChangeEventArgs e);
-
     /// <summary>
     /// Client for a remote temperature sensor with up to 8 inputs, each with its own trigger.
     /// </summary>

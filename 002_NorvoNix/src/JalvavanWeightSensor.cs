@@ -3,8 +3,6 @@ using System.ComponentModel;
 
 namespace NorvoNix
 {
-    public delegate void WeightChangeEventHandler(object sender, WeightChangeEventArgs e);
-
     /// <summary>
     /// Client for a remote weight sensor with one reading and one change threshold.
     /// </summary>
