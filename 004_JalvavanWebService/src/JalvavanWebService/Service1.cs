@@ -72,6 +72,7 @@ namespace JalvavanWebService
             server.Start();
             remoteDebug.debug.Append("Starting service with Port: " + port + " ID: " + id + " Pass: " + "****" + Environment.NewLine + Environment.NewLine);
             server.BeginOutputReadLine();
+            server.BeginErrorReadLine();
         }
 
         private void server_Exited(object sender, EventArgs e)
