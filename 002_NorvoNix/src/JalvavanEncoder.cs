@@ -155,11 +155,11 @@ namespace NorvoNix
 			{
 				int pos = Int32.Parse(dataArray[numInputs+2*i+2]);
 				int time = Int32.Parse(dataArray[numInputs+2*i+1]);
-				// Only a changed position raises the event, and the arguments carry the stored
-				// timestamp and position from before this update, not the new values.
+				// Only a changed position raises the event; it carries the new time and the
+				// displacement from the stored position.
 				if(pos != encoderPosition[i])
 				{
-					OnPositionChange(new PositionChangeEventArgs(i, encoderTimeStamp[i], encoderPosition[i]));
+					OnPositionChange(new PositionChangeEventArgs(i, time, pos - encoderPosition[i]));
 				}
 				encoderPosition[i] = pos;
 				encoderTimeStamp[i] = time;
