@@ -7,6 +7,7 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Net.NetworkInformation;
 using System.ComponentModel;
+using System.Configuration;
 
 namespace NorvoNix
 {
@@ -136,7 +137,8 @@ namespace NorvoNix
 			try{
 				//broadcast it
 				Socket listener = new Socket(AddressFamily.InterNetwork,SocketType.Dgram,ProtocolType.Udp);
-				IPAddress sendto = IPAddress.Parse("255.255.255.255");
+				//The program's broadcastAddress setting can point it at one machine
+				IPAddress sendto = IPAddress.Parse(ConfigurationManager.AppSettings["broadcastAddress"] ?? "255.255.255.255");
 				IPEndPoint endpoint = new IPEndPoint(sendto, port);
 				EndPoint temp = endpoint;
 
