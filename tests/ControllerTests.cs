@@ -7,13 +7,10 @@ namespace Tests
 {
     public class ControllerTests
     {
-        const string InterfaceKit = "3 2 826 10001 JalvavanInterfaceKit 0000000000000000000000000000000000000000";
-        const string Encoder = "14 17 110 10004 JalvavanEncoder 1,250,42";
-
         [Test]
         public void Window_lists_the_boards_as_they_come_and_go()
         {
-            using (StandIn standIn = new StandIn(5107, InterfaceKit, Encoder)) {
+            using (StandIn standIn = new StandIn(5107, NorvoNixTests.InterfaceKit, NorvoNixTests.Encoder)) {
                 standIn.Register();
                 standIn.Start();
                 using (Form1 form = new Form1()) {
@@ -25,7 +22,7 @@ namespace Tests
                     Assert.That(list.Items[1].SubItems[2].Text, Is.EqualTo("110"));
                     Assert.That(((ComboBox)form.Controls["startModeBox"]).SelectedItem, Is.EqualTo(ServiceStart.Manual));
 
-                    standIn.SetBoards(Encoder);
+                    standIn.SetBoards(NorvoNixTests.Encoder);
                     Assert.That(StandIn.WaitFor(() => list.Items.Count == 1));
                     Assert.That(list.Items[0].SubItems[0].Text, Is.EqualTo("JalvavanEncoder"));
                 }

@@ -7,9 +7,9 @@ namespace Tests
     public class NorvoNixTests
     {
         // 8 outputs, 8 inputs, then 8 sensors of three digits each.
-        const string InterfaceKit = "3 2 826 10001 JalvavanInterfaceKit 0000000110100000500250750100900050000500";
-        const string Temperature = "16 15 100 10002 JalvavanTemperatureSensor 23.5,30.0";
-        const string Encoder = "14 17 110 10004 JalvavanEncoder 1,250,42";
+        internal const string InterfaceKit = "3 2 826 10001 JalvavanInterfaceKit 0000000110100000500250750100900050000500";
+        internal const string Temperature = "16 15 100 10002 JalvavanTemperatureSensor 23.5,30.0";
+        internal const string Encoder = "14 17 110 10004 JalvavanEncoder 1,250,42";
 
         [Test]
         public void Manager_lists_the_boards_and_reports_a_detach()

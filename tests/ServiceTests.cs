@@ -46,7 +46,7 @@ namespace Tests
         [Test]
         public void Service_runs_the_web_service_from_its_settings_shares_its_output_and_restarts_it()
         {
-            using (StandIn standIn = new StandIn(5106, "14 17 110 10004 JalvavanEncoder 1,250,42")) {
+            using (StandIn standIn = new StandIn(5106, NorvoNixTests.Encoder)) {
                 standIn.Register();
                 TestService jalvavanService = new TestService();
                 service::RemoteDebug log = (service::RemoteDebug)Activator.GetObject(typeof(service::RemoteDebug), "tcp://localhost:45623/JalvavanWebServiceController");
