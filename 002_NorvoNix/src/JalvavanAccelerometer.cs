@@ -110,7 +110,7 @@ namespace NorvoNix
             double axisVal;
             for (int i = 0; i < numAxis; i++)
             {
-                axisVal = double.Parse(dataArray[1 + i]);
+                axisVal = double.Parse(dataArray[1 + i], System.Globalization.CultureInfo.InvariantCulture);
                 // Both ends are inclusive. With last 0.5 and trigger 0.1, the event fires at 0.4
                 // or below and at 0.6 or above. A trigger of 0 fires on every sample.
                 if ((axisVal <= axisLastTrigger[i] - axisChangeTrigger[i]) || (axisVal >= axisLastTrigger[i] + axisChangeTrigger[i]))

@@ -88,12 +88,12 @@ namespace NorvoNix
         }
 
         /// <summary>
-        /// The reading is dataArray[1], parsed with the current culture's double.Parse.
+        /// The reading is dataArray[1], parsed with a decimal point whatever the current culture.
         /// </summary>
         protected override void gotData(string[] dataArray)
         {
             double val = 0;
-            val = double.Parse(dataArray[1]);
+            val = double.Parse(dataArray[1], System.Globalization.CultureInfo.InvariantCulture);
 
             // Inclusive band. With lastPH 7.0 and trigger 0.5, the event fires at 6.5 or below and
             // at 7.5 or above. lastPH moves only when an event fires.

@@ -52,7 +52,7 @@ namespace NorvoNix
         /// </summary>
         public void SetMotorPosition(int Index, double Position)
         {
-            sw.WriteLine((int)Constants.PNET_DATAOUT + "," + Index + "," + Position);
+            sw.WriteLine((int)Constants.PNET_DATAOUT + "," + Index + "," + Position.ToString(System.Globalization.CultureInfo.InvariantCulture));
             servoPosition[Index] = Position;
         }
 

@@ -120,7 +120,7 @@ namespace NorvoNix
             double val = 0;
             for (int i = 0; i < numTempInputs; i++)
             {
-                val = double.Parse(dataArray[i + 1]);
+                val = double.Parse(dataArray[i + 1], System.Globalization.CultureInfo.InvariantCulture);
 
                 // Compared in raw units. With last 20 and trigger 5, the event fires at 15 or
                 // below and at 25 or above, whatever the output unit.
