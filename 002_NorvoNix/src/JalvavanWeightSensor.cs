@@ -70,14 +70,13 @@ namespace NorvoNix
         }
 
         /// <summary>
-        /// With stateImperial set, the stored value is scaled by 1.8 and offset by 32 before it is
-        /// returned.
+        /// With stateImperial set, the stored value in kilograms is returned in pounds.
         /// </summary>
         public double GetWeight()
         {
             double val = Weight;
             if (stateImperial)
-                val = val * 1.8 + 32;
+                val = val * 2.20462262;
             return val;
         }
         public double GetWeightChangeTrigger()
@@ -104,7 +103,7 @@ namespace NorvoNix
         protected override void gotData(string[] dataArray)
         {
             double val = 0;
-            val = double.Parse(dataArray[1]);
+            val = double.Parse(dataArray[1], System.Globalization.CultureInfo.InvariantCulture);
 
             // The trigger and lastweight are in raw units even when imperial output is on, so
             // switching units does not change when events fire.
@@ -112,7 +111,7 @@ namespace NorvoNix
             {
                 double cal = val;
                 if (stateImperial)
-                    cal = val * 1.8 + 32;
+                    cal = val * 2.20462262;
                 // Only the event value is converted. lastweight keeps the raw reading.
                 this.OnWeightChange(new WeightChangeEventArgs(cal));
                 lastweight = val;
