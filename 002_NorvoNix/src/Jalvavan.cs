@@ -134,15 +134,18 @@ namespace NorvoNix
 
 			//receive buffer
 			recBytes = new byte[40];
+			Socket listener = null;
 			try{
 				//broadcast it
-				Socket listener = new Socket(AddressFamily.InterNetwork,SocketType.Dgram,ProtocolType.Udp);
+				listener = new Socket(AddressFamily.InterNetwork,SocketType.Dgram,ProtocolType.Udp);
 				//The program's broadcastAddress setting can point it at one machine
 				IPAddress sendto = IPAddress.Parse(ConfigurationManager.AppSettings["broadcastAddress"] ?? "255.255.255.255");
 				IPEndPoint endpoint = new IPEndPoint(sendto, port);
 				EndPoint temp = endpoint;
 
 				listener.EnableBroadcast = true;
+				//no answer within five seconds fails the open
+				listener.ReceiveTimeout = 5000;
 
 				listener.SendTo(sendBytes, endpoint);
 
@@ -169,11 +172,16 @@ namespace NorvoNix
 				}
 
 				//Now we open the connection
-				initNet(ip, port);
+				if(initNet(ip, port) != 0)
+					return 1;
 			}catch(SocketException ex) 
 			{
 				Console.WriteLine("Problem creating UDP socket");
 				return 1;
+			}finally
+			{
+				if(listener != null)
+					listener.Close();
 			}
 
 			return 0;
@@ -181,12 +189,10 @@ namespace NorvoNix
 
 		protected int OpenRemoteIP(string ip, int port)
 		{
-			initNet(ip,port);
-
-			return 0;
+			return initNet(ip,port);
 		}
 
-		private void initNet(string ip, int port)
+		private int initNet(string ip, int port)
 		{
 			try{
 				client = new TcpClient(ip, port);
@@ -201,7 +207,9 @@ namespace NorvoNix
 			}catch(Exception e)
 			{
 				Console.WriteLine("Error opening socket");
+				return 1;
 			}
+			return 0;
 		}
 
 		public void Close(){
@@ -283,8 +291,8 @@ namespace NorvoNix
 						serialNumber = int.Parse(result[4]);
 
 						init(result);
-                        OnAttach(new AttachEventArgs(this));
 						attached = true;
+                        OnAttach(new AttachEventArgs(this));
 						break;
 
 					case 2:
@@ -315,9 +323,11 @@ namespace NorvoNix
 					{
 					case 1:
 						OnError(new ErrorEventArgs(Constants.Phid_ErrorDescriptions[1],1));
+						Close();
 						return;
 					case 2:           
 						OnError(new ErrorEventArgs(Constants.Phid_ErrorDescriptions[10],10));
+						Close();
 						return;
 					default:
 						Console.WriteLine("Got bad error");

@@ -249,7 +249,9 @@ namespace NorvoNix
 				}
 				catch(Exception e) 
 				{
-					value = 1000;
+					//no reading for this sensor: keep its last value
+					pos +=3;
+					continue;
 				}
 
 				newValue = ((value-sensorNormMin[i]) * 1000)/(sensorNormMax[i]-sensorNormMin[i]);
