@@ -1,6 +1,7 @@
 namespace JalvavanWebService
 {
     using System;
+    using System.Collections;
     using System.Data;
     using System.Diagnostics;
     using System.Linq;
@@ -22,7 +23,11 @@ namespace JalvavanWebService
             retryCount = 0;
             remoteDebug = null;
             server = null;
-            channel = new TcpChannel(45623);
+            // The log is for the controller on this machine only.
+            Hashtable channelProperties = new Hashtable();
+            channelProperties["port"] = 45623;
+            channelProperties["bindTo"] = "127.0.0.1";
+            channel = new TcpChannel(channelProperties, null, null);
             ChannelServices.RegisterChannel(channel);
             remoteDebug = new RemoteDebug();
             obj = RemotingServices.Marshal(remoteDebug, "JalvavanWebServiceController");
@@ -77,9 +82,14 @@ namespace JalvavanWebService
 
         private void server_Exited(object sender, EventArgs e)
         {
+            if (exit) {
+                return;
+            }
             if (!exit && retryCount < 10) {
                 retryCount++;
                 remoteDebug.debug.Append(Environment.NewLine + "Restarting The WebService because it died unexpectedly..." + Environment.NewLine + Environment.NewLine + Environment.NewLine);
+                server.Close();
+                server = null;
                 startServer();
                 return;
             }
