@@ -25,12 +25,20 @@ namespace webServiceController {
             // reported too.
             man.Attach += new AttachEventHandler(Attach);
             man.Detach += new DetachEventHandler(Detach);
+            man.Error += new ErrorEventHandler(Error);
             try {
-                // A failed connection is swallowed, so no devices are listed and no error reaches
-                // the form.
-                man.OpenRemoteIP("localhost", port, pass);
-            } catch (Exception) {
+                // A failed connection is shown on the form's status line.
+                if (man.OpenRemoteIP("localhost", port, pass) != 0) {
+                    baseForm.showError("Cannot connect to the web service on port " + port);
+                }
+            } catch (Exception ex) {
+                baseForm.showError(ex.Message);
             }
+        }
+
+        // A refused password, reported by the web service.
+        void Error(object sender, ErrorEventArgs e) {
+            baseForm.showError(e.getError());
         }
 
         void Attach(object sender, AttachEventArgs e) {

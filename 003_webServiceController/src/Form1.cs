@@ -50,6 +50,14 @@ namespace webServiceController {
             }
         }
 
+        public void showError(string message) {
+            if (InvokeRequired) {
+                Invoke(new Action<string>(showError), new object[] { message });
+                return;
+            }
+            statusLabel.Text = message;
+        }
+
         // Lists the boards of the device web service on the port and password of the service's settings.
         private void scan() {
             try {
