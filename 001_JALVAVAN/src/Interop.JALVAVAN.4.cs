@@ -301,11 +301,22 @@ namespace JALVAVAN
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) container;
         }
         // Implements the IDisposable pattern. (GC that supresses finalizer).
+        // Unadvises every sink still added and releases the connection point.
         public void Dispose()
         {
-            // Calls Finalize directly; SuppressFinalize then tells the garbage collector not to
-            // call it again for this object, so it runs once.
-            Finalize();
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_IJalvavanManagerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -505,11 +516,22 @@ namespace JALVAVAN
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) container;
         }
         // Implements the IDisposable pattern. (GC that supresses finalizer).
+        // Unadvises every sink still added and releases the connection point.
         public void Dispose()
         {
-            // Calls Finalize directly, then suppresses finalization so the garbage collector does
-            // not call it again for this object.
-            Finalize();
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_IJalvavanKeyListenerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }

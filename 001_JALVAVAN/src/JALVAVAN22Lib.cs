@@ -502,12 +502,24 @@ namespace JALVAVAN
         }
 
         /// <summary>
-        /// Calls Finalize directly, then GC.SuppressFinalize so the runtime skips this object's
-        /// finalizer afterwards.
+        /// Unadvises every sink still added and releases the connection point, then tells the
+        /// garbage collector not to run this object's finalizer.
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_IJalvavanRFIDEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -917,12 +929,24 @@ namespace JALVAVAN
         }
 
         /// <summary>
-        /// Runs Finalize now, then tells the garbage collector not to run this object's finalizer
-        /// later.
+        /// Unadvises every sink still added and releases the connection point, then tells the
+        /// garbage collector not to run this object's finalizer.
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_IJalvavanMotorControlEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }

@@ -64,11 +64,29 @@ namespace JALVAVAN
 
 		#region IDisposable interface
 		/// <summary>
-		/// Ends no subscriptions; helpers still advised stay connected until removed through the
-		/// remove_ methods.
+		/// Unadvises every helper still added and releases the connection point, so nothing stays
+		/// subscribed; finalization is then suppressed.
 		/// </summary>
 		public void Dispose () 
 		{
+			Monitor.Enter (this);
+			try 
+			{
+				if (null != m_ConnectionPoint)
+				{
+					foreach (_IJalvavanInterfaceKitEvents_SinkHelper pCurrentSinkHelper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise (pCurrentSinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject (m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally 
+			{
+				Monitor.Exit(this);
+			}
 			GC.SuppressFinalize (this);
 		}
 		#endregion

@@ -188,12 +188,22 @@ namespace JALVAVAN
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)objInterface;
 		}
 		/// <summary>
-		/// Calls the class's Finalize first, then suppresses finalization so the GC does not run it
-		/// a second time.
+		/// Unadvises every helper still added and releases the connection point, then asks the GC
+		/// to skip this object's finalizer.
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
+			lock (this)
+			{
+				if(null != m_ConnectionPoint)
+				{
+					foreach(_IJalvavanLEDEvents_SinkHelper aEventSinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}

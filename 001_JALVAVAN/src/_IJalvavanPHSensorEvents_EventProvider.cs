@@ -246,12 +246,22 @@ namespace JALVAVAN
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)objInterface;
 		}
 		/// <summary>
-		/// Runs the class's Finalize and then tells the GC not to run the finalizer for this object
-		/// again.
+		/// Unadvises every helper still added and releases the connection point, then asks the GC
+		/// to skip this object's finalizer.
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
+			lock (this)
+			{
+				if(null != m_ConnectionPoint)
+				{
+					foreach(_IJalvavanPHSensorEvents_SinkHelper aEventSinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}

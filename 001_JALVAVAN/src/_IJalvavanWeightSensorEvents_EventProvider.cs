@@ -375,11 +375,20 @@ namespace JALVAVAN {
         }
 
         /// <summary>
-        /// Calls Finalize directly and then GC.SuppressFinalize, so the runtime does not also queue
-        /// this object's finalizer after explicit disposal.
+        /// Unadvises every helper still added and releases the connection point, then tells the
+        /// garbage collector not to run this object's finalizer.
         /// </summary>
         public void Dispose() {
-            Finalize();
+            lock (this) {
+                if ((this.m_ConnectionPoint != null)) {
+                    foreach (_IJalvavanWeightSensorEvents_SinkHelper pSink in this.m_aEventSinkHelpers) {
+                        this.m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
