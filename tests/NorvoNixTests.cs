@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.Globalization;
+using System.Threading;
+using System.Threading.Tasks;
 using NorvoNix;
 using NUnit.Framework;
 
@@ -18,7 +21,11 @@ namespace Tests
                 standIn.Start();
                 List<Jalvavan> detached = new List<Jalvavan>();
                 JalvavanManager manager = new JalvavanManager();
-                manager.Detach += (sender, e) => detached.Add(e.getJalvavan());
+                manager.Detach += (sender, e) => {
+                    lock (detached) {
+                        detached.Add(e.getJalvavan());
+                    }
+                };
                 manager.OpenRemoteIP("localhost", standIn.port, StandIn.Pass);
                 Assert.That(StandIn.WaitFor(() => manager.getJalvavans() != null && manager.getJalvavans().Count == 2));
                 Jalvavan kit = (Jalvavan)manager.getJalvavans()[0];
@@ -27,8 +34,14 @@ namespace Tests
                 Assert.That(kit.GetDeviceVersion(), Is.EqualTo(826));
 
                 standIn.SetBoards(InterfaceKit);
-                Assert.That(StandIn.WaitFor(() => detached.Count == 1));
-                Assert.That(detached[0].GetSerialNumber(), Is.EqualTo(10002));
+                Assert.That(StandIn.WaitFor(() => {
+                    lock (detached) {
+                        return detached.Count == 1;
+                    }
+                }));
+                lock (detached) {
+                    Assert.That(detached[0].GetSerialNumber(), Is.EqualTo(10002));
+                }
                 Assert.That(manager.getJalvavans().Count, Is.EqualTo(1));
                 manager.Close();
             }
@@ -49,6 +62,8 @@ namespace Tests
                 sensor.Error += (sender, e) => code = e.getCode();
                 sensor.OpenRemoteIP("localhost", standIn.port, -1, StandIn.Pass);
                 Assert.That(StandIn.WaitFor(() => code == 1), "no such board");
+
+                Assert.That(new JalvavanManager().OpenRemoteIP("localhost", standIn.port + 50, StandIn.Pass), Is.EqualTo(1), "no web service on the port");
             }
         }
 
@@ -80,6 +95,11 @@ namespace Tests
                 Assert.That(changedInputs, Is.EqualTo(new[] { 1 }));
                 Assert.That(kit.GetSensorValue(0), Is.EqualTo(505));
                 kit.Close();
+
+                // No server answers for serial 2.
+                Task<int> unanswered = Task.Run(() => new JalvavanInterfaceKit().OpenRemote(2, standIn.port, 10001, StandIn.Pass));
+                Assert.That(unanswered.Wait(10000), "the search by serial waits for ever");
+                Assert.That(unanswered.Result, Is.EqualTo(1));
             }
         }
 
@@ -101,6 +121,50 @@ namespace Tests
                 Assert.That(StandIn.WaitFor(() => changes.Count == 1));
                 Assert.That(changes, Is.EqualTo(new[] { 35.0 }));
                 Assert.That(sensor.GetTemperature(0), Is.EqualTo(27.0));
+                sensor.Close();
+            }
+        }
+
+        [Test]
+        public void Readings_and_positions_keep_the_decimal_point_under_a_comma_culture()
+        {
+            using (StandIn standIn = new StandIn(5109, Temperature, "19 23 100 10006 JalvavanPHSensor 7.25", "4 20 100 10005 JalvavanServo")) {
+                standIn.Start();
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try {
+                    JalvavanTemperatureSensor temperature = new JalvavanTemperatureSensor();
+                    temperature.OpenRemoteIP("localhost", standIn.port, 10002, StandIn.Pass);
+                    JalvavanPHSensor ph = new JalvavanPHSensor();
+                    ph.OpenRemoteIP("localhost", standIn.port, 10006, StandIn.Pass);
+                    JalvavanServo servo = new JalvavanServo();
+                    servo.OpenRemoteIP("localhost", standIn.port, 10005, StandIn.Pass);
+                    Assert.That(StandIn.WaitFor(() => temperature.GetTemperature(1) != -500 && ph.GetPH() != -20 && servo.IsAttached()));
+                    Assert.That(temperature.GetTemperature(0), Is.EqualTo(23.5));
+                    Assert.That(ph.GetPH(), Is.EqualTo(7.25));
+
+                    servo.SetMotorPosition(0, 1.5);
+                    Assert.That(StandIn.WaitFor(() => standIn.Printed("Output 0,1.5 to board 4,JalvavanServo,20,100,10005")));
+                } finally {
+                    CultureInfo.DefaultThreadCurrentCulture = null;
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
+            }
+        }
+
+        [Test]
+        public void WeightSensor_gives_pounds_when_imperial()
+        {
+            using (StandIn standIn = new StandIn(5110, "8 21 100 10007 JalvavanWeightSensor 10")) {
+                standIn.Start();
+                List<double> changes = new List<double>();
+                JalvavanWeightSensor sensor = new JalvavanWeightSensor();
+                sensor.WeightChange += (sender, e) => changes.Add(e.getWeight());
+                sensor.SetUseImperial(true);
+                sensor.OpenRemoteIP("localhost", standIn.port, 10007, StandIn.Pass);
+                Assert.That(StandIn.WaitFor(() => changes.Count == 1));
+                Assert.That(changes[0], Is.EqualTo(22.046).Within(0.001));
+                Assert.That(sensor.GetWeight(), Is.EqualTo(22.046).Within(0.001));
                 sensor.Close();
             }
         }

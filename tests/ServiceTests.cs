@@ -54,6 +54,8 @@ namespace Tests
                 try {
                     Assert.That(StandIn.WaitFor(() => TestService.Read(log).Contains("Listening on port 5106 as server 1")));
                     Assert.That(TestService.Read(log), Does.Contain("Attach JalvavanEncoder 10004"));
+                    // The log is shared with this machine alone.
+                    Assert.Throws<SocketException>(() => new TcpClient("127.0.0.2", 45623).Close());
 
                     jalvavanService.Server().Kill();
                     Assert.That(StandIn.WaitFor(() => TestService.Read(log).Contains("Restarting The WebService")));

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -18,6 +19,8 @@ namespace Tests
 
         public readonly string folder;
         public readonly int port;
+        /// <summary>What it printed so far, a line an entry.</summary>
+        public readonly List<string> output = new List<string>();
         private Process process;
 
         public StandIn(int port, params string[] boards)
@@ -33,7 +36,11 @@ namespace Tests
 
         public void SetBoards(params string[] boards)
         {
-            File.WriteAllLines(Path.Combine(folder, "devices.txt"), boards);
+            // Swapped in whole, so that the stand-in never reads a half-written file.
+            string devices = Path.Combine(folder, "devices.txt");
+            File.WriteAllLines(devices + ".new", boards);
+            File.Delete(devices);
+            File.Move(devices + ".new", devices);
         }
 
         /// <summary>Runs it as the service would, and returns once it listens.</summary>
@@ -44,10 +51,22 @@ namespace Tests
             process.StartInfo = new ProcessStartInfo(Path.Combine(folder, "JalvavanWebService.exe"), Pass + " 1 " + port + " -v");
             process.StartInfo.UseShellExecute = false;
             process.StartInfo.RedirectStandardOutput = true;
-            process.OutputDataReceived += (sender, e) => listening |= e.Data != null && e.Data.StartsWith("Listening");
+            process.OutputDataReceived += (sender, e) => {
+                listening |= e.Data != null && e.Data.StartsWith("Listening");
+                lock (output) {
+                    output.Add(e.Data);
+                }
+            };
             process.Start();
             process.BeginOutputReadLine();
             Assert.That(WaitFor(() => listening), "the stand-in did not start");
+        }
+
+        public bool Printed(string line)
+        {
+            lock (output) {
+                return output.Contains(line);
+            }
         }
 
         /// <summary>Points the service's registry entry at this folder, as its install step does.</summary>
