@@ -157,13 +157,13 @@ namespace Tests
         {
             using (StandIn standIn = new StandIn(5110, "8 21 100 10007 JalvavanWeightSensor 10")) {
                 standIn.Start();
-                List<double> changes = new List<double>();
+                double changed = 0;
                 JalvavanWeightSensor sensor = new JalvavanWeightSensor();
-                sensor.WeightChange += (sender, e) => changes.Add(e.getWeight());
+                sensor.WeightChange += (sender, e) => changed = e.getWeight();
                 sensor.SetUseImperial(true);
                 sensor.OpenRemoteIP("localhost", standIn.port, 10007, StandIn.Pass);
-                Assert.That(StandIn.WaitFor(() => changes.Count == 1));
-                Assert.That(changes[0], Is.EqualTo(22.046).Within(0.001));
+                Assert.That(StandIn.WaitFor(() => changed != 0));
+                Assert.That(changed, Is.EqualTo(22.046).Within(0.001));
                 Assert.That(sensor.GetWeight(), Is.EqualTo(22.046).Within(0.001));
                 sensor.Close();
             }
