@@ -215,6 +215,6 @@ namespace NorvoNix
         public const int PNET_UDPPACKET = 0x20;
         public const char PNET_UDPPACKETASCII = ' ';
         public const int PNET_UDPPACKETREPLY = 0x21;
-        public const char PNET_UDPPACKETREPLYSCII = '!';
+        public const char PNET_UDPPACKETREPLYASCII = '!';
     }
 }

@@ -129,7 +129,7 @@ namespace NorvoNix
 			byte[] sendBytes;
 			byte[] recBytes;
 			string s1;
-			s1 = " " + "," + serial + "\n";
+			s1 = Constants.PNET_UDPPACKETASCII + "," + serial + "\n";
 			sendBytes = Encoding.ASCII.GetBytes(s1);
 
 			//receive buffer
@@ -153,7 +153,7 @@ namespace NorvoNix
 				listener.ReceiveFrom(recBytes, 0, recBytes.Length, SocketFlags.None, ref temp);
 
 				string ip;
-				if(recBytes[0] == '!')
+				if(recBytes[0] == Constants.PNET_UDPPACKETREPLYASCII)
 				{
 					string s = Encoding.ASCII.GetString(recBytes, 0, recBytes.Length);
 					int sn = int.Parse(s.Substring(2).Trim());
@@ -257,7 +257,7 @@ namespace NorvoNix
 
 				switch(msg)
 				{
-				case 14:
+				case Constants.PNET_AUTHREQUEST:
 				{
 					long time = long.Parse(result[1]);
 					ServerID = int.Parse(result[2]);
@@ -276,14 +276,14 @@ namespace NorvoNix
 						return;
 					}
 				
-					sw.WriteLine(8 + "," + valueDigest);
+					sw.WriteLine(Constants.PNET_AUTHREPLY + "," + valueDigest);
 				break;	
 				}
-				case 10:
+				case Constants.PNET_DEVICESTATE:
 				{
 					switch(int.Parse(result[1]))
 					{
-					case 1:
+					case Constants.PNET_OPEN:
 						deviceType = Constants.Phid_DeviceName[Constants.Phid_Device_Def[int.Parse(result[2]),0]];
 
 						deviceVersion = int.Parse(result[3]);
@@ -295,18 +295,18 @@ namespace NorvoNix
                         OnAttach(new AttachEventArgs(this));
 						break;
 
-					case 2:
+					case Constants.PNET_CLOSED:
 						Close();
 						return;
-					case 3:
+					case Constants.PNET_ATTACH:
 						gotData(result);
 						break;
 
-					case 4:
+					case Constants.PNET_DETACH:
 						gotData(result);
 						break;
 
-					case 5:
+					case Constants.PNET_PMOPEN:
 						init(result);
 						attached = true;
 					    break;
@@ -317,16 +317,16 @@ namespace NorvoNix
 					}
 					break;
 				}
-				case 15:
+				case Constants.PNET_ERROR:
 				{
 					switch(int.Parse(result[1])) 
 					{
-					case 1:
-						OnError(new ErrorEventArgs(Constants.Phid_ErrorDescriptions[1],1));
+					case Constants.PNET_NODEVICE:
+						OnError(new ErrorEventArgs(Constants.Phid_ErrorDescriptions[Constants.EJALVAVAN_NOTFOUND],Constants.EJALVAVAN_NOTFOUND));
 						Close();
 						return;
-					case 2:           
-						OnError(new ErrorEventArgs(Constants.Phid_ErrorDescriptions[10],10));
+					case Constants.PNET_AUTHFAILED:           
+						OnError(new ErrorEventArgs(Constants.Phid_ErrorDescriptions[Constants.EJALVAVAN_BADPASSWORD],Constants.EJALVAVAN_BADPASSWORD));
 						Close();
 						return;
 					default:
@@ -336,7 +336,7 @@ namespace NorvoNix
 					}
 					break;
 				}
-				case 16:
+				case Constants.PNET_DATAIN:
 				{
 					gotData(result);
 					break;

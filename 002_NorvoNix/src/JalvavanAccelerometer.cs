@@ -34,7 +34,7 @@ namespace NorvoNix
             password = pass;
             if (OpenRemote(serverSerial, port) != 0)
                 return 1;
-            sw.WriteLine(((int)Constants.PNET_OPENPACKET) + "," + (int)Constants.PHIDDEF_ACCELEROMETER + "," + serialNumber);
+            sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_ACCELEROMETER + "," + serialNumber);
 
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.run));
             thread.Start();
@@ -47,7 +47,7 @@ namespace NorvoNix
             password = pass;
             if (OpenRemoteIP(ip, port) != 0)
                 return 1;
-            sw.WriteLine(((int)Constants.PNET_OPENPACKET) + "," + (int)Constants.PHIDDEF_ACCELEROMETER + "," + serialNumber);
+            sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_ACCELEROMETER + "," + serialNumber);
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.run));
             thread.Start();
             return 0;

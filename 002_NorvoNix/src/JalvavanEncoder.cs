@@ -70,7 +70,7 @@ namespace NorvoNix
 			this.password = pass;
 			if (base.OpenRemote(serverSerial, port) == 0)
 			{
-				sw.WriteLine("1,14," + serialNumber.ToString());
+				sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_ENCODER + "," + serialNumber.ToString());
 				Thread t = new Thread(new ThreadStart(run));
 				t.Start();
 				return 0;
@@ -84,7 +84,7 @@ namespace NorvoNix
 			this.password = pass;
 			if (base.OpenRemoteIP(ip, port) == 0)
 			{
-				sw.WriteLine("1,14," + serialNumber.ToString());
+				sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_ENCODER + "," + serialNumber.ToString());
 				Thread t = new Thread(new ThreadStart(run));
 				t.Start();
 				return 0;

@@ -30,7 +30,7 @@ namespace NorvoNix
 			if(OpenRemote(serverSerial, port) != 0)
 				return 1;
 			
-			sw.WriteLine(1 + "," + 3 + "," + serialNumber);	
+			sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_INTERFACEKIT + "," + serialNumber);	
 			Thread th = new Thread(new ThreadStart(run));
 			th.Start();
 			return 0;
@@ -42,7 +42,7 @@ namespace NorvoNix
 			if(OpenRemoteIP(ip, port) != 0)
 				return 1;
 
-			sw.WriteLine(1 + "," + 3 + "," + serialNumber);	
+			sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_INTERFACEKIT + "," + serialNumber);	
 			Thread th = new Thread(new ThreadStart(run));
 			th.Start();
 			return 0;
@@ -120,7 +120,7 @@ namespace NorvoNix
 		{
 			int newVal2 = 0;
 			if (newVal) newVal2 = 1;
-			sw.WriteLine(3 + "," + Index + "," + newVal2);
+			sw.WriteLine(Constants.PNET_DATAOUT + "," + Index + "," + newVal2);
 			outputStates[Index] = newVal;
 		}
 
@@ -148,7 +148,7 @@ namespace NorvoNix
 			if(newVal)
 				i = 1;
 			
-			sw.WriteLine(3 + "," + 99 + "," + i);
+			sw.WriteLine(Constants.PNET_DATAOUT + "," + 99 + "," + i);
 			this.ratiometric = newVal;
 		}
 

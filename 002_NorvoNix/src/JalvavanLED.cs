@@ -25,7 +25,7 @@ namespace NorvoNix
 			{
 				// Same open sequence as the other devices, differing only in the device code in
 				// the command string.
-				sw.WriteLine("1,13," + serialNumber.ToString());
+				sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_LED + "," + serialNumber.ToString());
 				Thread t = new Thread(new ThreadStart(run));
 				t.Start();
 				return 0;
@@ -39,7 +39,7 @@ namespace NorvoNix
 			this.password = pass;
 			if (base.OpenRemoteIP(ip, port) == 0)
 			{
-				sw.WriteLine("1,13," + serialNumber.ToString());
+				sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_LED + "," + serialNumber.ToString());
 				Thread t = new Thread(new ThreadStart(run));
 				t.Start();
 				return 0;
@@ -64,7 +64,7 @@ namespace NorvoNix
 		/// </summary>
 		public void SetDiscreteLED(int Index, int newVal)
 		{
-			sw.WriteLine("3," + Index.ToString() + "," + newVal.ToString());
+			sw.WriteLine(Constants.PNET_DATAOUT + "," + Index.ToString() + "," + newVal.ToString());
 			LED_Power[Index] = newVal;
 		}
 		

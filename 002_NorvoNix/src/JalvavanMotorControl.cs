@@ -42,7 +42,7 @@ namespace NorvoNix
                 return 1;
             // Open packet is "packetType,deviceClass,serial" in one text line. The reader thread
             // must start only after it is sent.
-            sw.WriteLine(((int)Constants.PNET_OPENPACKET) + "," + (int)Constants.PHIDDEF_MOTORCONTROL + "," + serialNumber);
+            sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_MOTORCONTROL + "," + serialNumber);
 
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.run));
             thread.Start();
@@ -55,7 +55,7 @@ namespace NorvoNix
             password = pass;
             if (OpenRemoteIP(ip, port) != 0)
                 return 1;
-            sw.WriteLine(((int)Constants.PNET_OPENPACKET) + "," + (int)Constants.PHIDDEF_MOTORCONTROL + "," + serialNumber);
+            sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_MOTORCONTROL + "," + serialNumber);
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.run));
             thread.Start();
             return 0;
@@ -139,7 +139,7 @@ namespace NorvoNix
         /// </summary>
         public void SetAcceleration(int Index, int newVal)
         {
-            sw.WriteLine((int)Constants.PNET_DATAOUT + "," + Index + ",1," + newVal);
+            sw.WriteLine(Constants.PNET_DATAOUT + "," + Index + ",1," + newVal);
             motorAcceleration[Index] = newVal;
         }
         /// <summary>
@@ -147,7 +147,7 @@ namespace NorvoNix
         /// </summary>
         public void SetMotorSpeed(int Index, int newVal)
         {
-            sw.WriteLine((int)Constants.PNET_DATAOUT + "," + Index + ",0," + newVal);
+            sw.WriteLine(Constants.PNET_DATAOUT + "," + Index + ",0," + newVal);
         }
         /// <summary>
         /// dataArray[2] is a row index into Phid_Device_Def. Column 3 gives the motor count and

@@ -28,7 +28,7 @@ namespace NorvoNix
             password = pass;
             if (OpenRemote(serverSerial, port) != 0)
                 return 1;
-            sw.WriteLine(((int)Constants.PNET_OPENPACKET) + "," + (int)Constants.PHIDDEF_PHSENSOR + "," + serialNumber);
+            sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_PHSENSOR + "," + serialNumber);
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.run));
             thread.Start();
             return 0;
@@ -39,7 +39,7 @@ namespace NorvoNix
             password = pass;
             if (OpenRemoteIP(ip, port) != 0)
                 return 1;
-            sw.WriteLine(((int)Constants.PNET_OPENPACKET) + "," + (int)Constants.PHIDDEF_PHSENSOR + "," + serialNumber);
+            sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_PHSENSOR + "," + serialNumber);
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.run));
             thread.Start();
             return 0;

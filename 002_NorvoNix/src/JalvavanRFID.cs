@@ -54,7 +54,7 @@ namespace NorvoNix
 			// thread runs the receive loop; returns 0 on success, 1 otherwise.
 			if (base.OpenRemote(serverSerial, port) == 0)
 			{
-				sw.WriteLine("1,7," + serialNumber.ToString());
+				sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_RFID + "," + serialNumber.ToString());
 				Thread t = new Thread(new ThreadStart(run));
 				t.Start();
 				return 0;
@@ -68,7 +68,7 @@ namespace NorvoNix
 			this.password = pass;
 			if (base.OpenRemoteIP(ip, port) == 0)
 			{
-				sw.WriteLine("1,7," + serialNumber.ToString());
+				sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_RFID + "," + serialNumber.ToString());
 				Thread t = new Thread(new ThreadStart(run));
 				t.Start();
 				return 0;
@@ -96,7 +96,7 @@ namespace NorvoNix
 				value = 0;
 			// The command goes out before the local copy is updated; the next data message
 			// overwrites outputStates with what the device reports.
-			sw.WriteLine("3," + Index.ToString() + "," + value.ToString());
+			sw.WriteLine(Constants.PNET_DATAOUT + "," + Index.ToString() + "," + value.ToString());
 			outputStates[Index] = newVal;
 		}
 		

@@ -25,7 +25,7 @@ namespace NorvoNix
             password = pass;
             if (OpenRemote(serverSerial, port) != 0)
                 return 1;
-            sw.WriteLine((int)Constants.PNET_OPENPACKET + "," + (int)Constants.PHIDDEF_SERVO + "," + serialNumber);
+            sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_SERVO + "," + serialNumber);
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.run));
             thread.Start();
             return 0;
@@ -36,7 +36,7 @@ namespace NorvoNix
             password = pass;
             if (OpenRemoteIP(ip, port) != 0)
                 return 1;
-            sw.WriteLine((int)Constants.PNET_OPENPACKET + "," + (int)Constants.PHIDDEF_SERVO + "," + serialNumber);
+            sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_SERVO + "," + serialNumber);
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.run));
             thread.Start();
             return 0;
@@ -52,7 +52,7 @@ namespace NorvoNix
         /// </summary>
         public void SetMotorPosition(int Index, double Position)
         {
-            sw.WriteLine((int)Constants.PNET_DATAOUT + "," + Index + "," + Position.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            sw.WriteLine(Constants.PNET_DATAOUT + "," + Index + "," + Position.ToString(System.Globalization.CultureInfo.InvariantCulture));
             servoPosition[Index] = Position;
         }
 

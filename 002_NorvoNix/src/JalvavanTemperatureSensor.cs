@@ -33,7 +33,7 @@ namespace NorvoNix
             password = pass;
             if (OpenRemote(serverSerial, port) != 0)
                 return 1;
-            sw.WriteLine(((int)Constants.PNET_OPENPACKET) + "," + (int)Constants.PHIDDEF_TEMPERATURESENSOR + "," + serialNumber);
+            sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_TEMPERATURESENSOR + "," + serialNumber);
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.run));
             thread.Start();
             return 0;
@@ -44,7 +44,7 @@ namespace NorvoNix
             password = pass;
             if (OpenRemoteIP(ip, port) != 0)
                 return 1;
-            sw.WriteLine(((int)Constants.PNET_OPENPACKET) + "," + (int)Constants.PHIDDEF_TEMPERATURESENSOR + "," + serialNumber);
+            sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_TEMPERATURESENSOR + "," + serialNumber);
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.run));
             thread.Start();
             return 0;

@@ -16,7 +16,7 @@ namespace NorvoNix
 			if(OpenRemote(serverSerial, port) != 0)
 				return 1;
 			
-			sw.WriteLine(1 + "," + 10 + "," + serialNumber);	
+			sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_TEXTLCD + "," + serialNumber);	
 			Thread th = new Thread(new ThreadStart(run));
 			th.Start();
 			return 0;
@@ -28,7 +28,7 @@ namespace NorvoNix
 			if(OpenRemoteIP(ip, port) != 0)
 				return 1;
 
-			sw.WriteLine(1 + "," + 10 + "," + serialNumber);	
+			sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_TEXTLCD + "," + serialNumber);	
 			Thread th = new Thread(new ThreadStart(run));
 			th.Start();
 			return 0;
@@ -68,7 +68,7 @@ namespace NorvoNix
 		{
 			int val = 0;
 			if (newVal) val = 1;
-			sw.WriteLine(3 + "," + 1 + "," + val);
+			sw.WriteLine(Constants.PNET_DATAOUT + "," + 1 + "," + val);
 			m_blnBacklight = newVal;
 		}
 
@@ -76,7 +76,7 @@ namespace NorvoNix
 		{
 			int val = 0;
 			if (newVal) val = 1;
-			sw.WriteLine(3 + "," + 2 + "," + val);
+			sw.WriteLine(Constants.PNET_DATAOUT + "," + 2 + "," + val);
 			m_blnCursorOn = newVal;
 		}
 
@@ -85,14 +85,14 @@ namespace NorvoNix
 		{
 			int val = 0;
 			if (newVal) val = 1;
-			sw.WriteLine(3 + "," + 3 + "," + val);
+			sw.WriteLine(Constants.PNET_DATAOUT + "," + 3 + "," + val);
 			m_blnCursorBlink = newVal;
 		}
 		
 		
 		public void SetDisplayString(int Row, string newVal)
 		{
-			sw.WriteLine(3 + "," + 0 + "," + Row + "," + newVal);
+			sw.WriteLine(Constants.PNET_DATAOUT + "," + 0 + "," + Row + "," + newVal);
 		}
 
 		
@@ -111,7 +111,7 @@ namespace NorvoNix
 			if(OpenRemote(serverSerial, port) != 0)
 				return 1;
 			
-				sw.WriteLine(5);	
+				sw.WriteLine(Constants.PNET_OPENPM);	
 				Thread th = new Thread(new ThreadStart(run));
 				th.Start();
 				return 0;
@@ -123,7 +123,7 @@ namespace NorvoNix
 			if(OpenRemoteIP(ip, port) != 0)
 				return 1;
 
-				sw.WriteLine(5);	
+				sw.WriteLine(Constants.PNET_OPENPM);	
 				Thread th = new Thread(new ThreadStart(run));
 				th.Start();
 				return 0;
@@ -153,7 +153,7 @@ namespace NorvoNix
 			newjalvavan.setServerPort(GetServerPort());
 
 			switch(dataType){
-				case 3:
+				case Constants.PNET_ATTACH:
 					//It's an attachment, store in the arraylist
 					jalvavans.Add(newjalvavan);
 					
@@ -161,7 +161,7 @@ namespace NorvoNix
 					newjalvavan.SetAttached(true);
 					OnAttach(new AttachEventArgs(newjalvavan));
 					break;
-				case 4:
+				case Constants.PNET_DETACH:
 					//It's a Detachment, remove from the arraylist
 					jalvavans.Remove(newjalvavan);
 					newjalvavan.SetAttached(false);

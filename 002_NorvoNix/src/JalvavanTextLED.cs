@@ -14,7 +14,7 @@ namespace NorvoNix
 			if(OpenRemote(serverSerial, port) != 0)
 				return 1;
 
-			sw.WriteLine(1 + "," + 18 + "," + serialNumber);	
+			sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_TEXTLED + "," + serialNumber);	
 			Thread th = new Thread(new ThreadStart(run));
 			th.Start();
 			return 0;
@@ -26,7 +26,7 @@ namespace NorvoNix
 			if(OpenRemoteIP(ip, port) != 0)
 				return 1;
 
-			sw.WriteLine(1 + "," + 18 + "," + serialNumber);	
+			sw.WriteLine(Constants.PNET_OPENPACKET + "," + Constants.PHIDDEF_TEXTLED + "," + serialNumber);	
 			Thread th = new Thread(new ThreadStart(run));
 			th.Start();
 			return 0;
@@ -54,13 +54,13 @@ namespace NorvoNix
 
 		public void SetBrightness(int newVal)
 		{
-			sw.WriteLine(3 + "," + 1 + "," + newVal);
+			sw.WriteLine(Constants.PNET_DATAOUT + "," + 1 + "," + newVal);
 			brightness = newVal;
 		}
 
 		public void SetDisplayString(int Row, string newVal)
 		{
-			sw.WriteLine(3 + "," + 0 + "," + Row + "," + newVal);
+			sw.WriteLine(Constants.PNET_DATAOUT + "," + 0 + "," + Row + "," + newVal);
 		}
 
 
