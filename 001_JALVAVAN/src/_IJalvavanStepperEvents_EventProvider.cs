@@ -25,7 +25,7 @@ namespace JALVAVAN {
             // The byte array is turned into the Guid of the event interface and passed by
             // reference to FindConnectionPoint. The whole array must stay exactly sixteen bytes,
             // because the Guid constructor rejects any other length.
-            Guid CLSID_IJalvavanStepperEvents_EventProvider = new Guid(new byte[] {
+            Guid outGoingInterfaceIID = new Guid(new byte[] {
                             0x45,   // E
                             0x49,   // I
                             0x48,   // H
@@ -45,7 +45,7 @@ namespace JALVAVAN {
                         });
             // Failure surfaces as an exception from this ComTypes call. m_ConnectionPoint then
             // stays null, so the next add_ tries Init again.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref CLSID_IJalvavanStepperEvents_EventProvider, out pCP);
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref outGoingInterfaceIID, out pCP);
             m_ConnectionPoint = (IConnectionPoint)pCP;
             // A brand-new list, so after a full release no sink from an earlier round of
             // subscriptions is carried into the new one.

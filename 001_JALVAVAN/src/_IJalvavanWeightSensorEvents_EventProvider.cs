@@ -25,7 +25,7 @@ namespace JALVAVAN {
             // These sixteen bytes form the interface identifier that FindConnectionPoint matches
             // against the points the container exposes. Changing any byte makes the lookup aim at
             // a different point.
-            Guid CLSID_IJalvavanWeightSensorEvents_EventProvider = new Guid(new byte[] {
+            Guid outGoingInterfaceIID = new Guid(new byte[] {
                             0x45,   // E
                             0x49,   // I
                             0x48,   // H
@@ -46,7 +46,7 @@ namespace JALVAVAN {
             // The ComTypes interface reports a failing HRESULT as an exception. In that case
             // neither field below is set, and the add_ call that triggered Init throws without
             // subscribing.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref CLSID_IJalvavanWeightSensorEvents_EventProvider, out pCP);
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref outGoingInterfaceIID, out pCP);
             m_ConnectionPoint = (IConnectionPoint)pCP;
             // The list is replaced rather than cleared. Init only runs while m_ConnectionPoint is
             // null, which is true at construction or after a remove_ nulled both fields together.
