@@ -8,7 +8,7 @@ namespace NorvoNix
     /// </summary>
     public class JalvavanPHSensor:Jalvavan
     {
-        private int numTempInputs;
+        private int numInputs;
         private double PH;
         private double lastPH;
         private double PHChangeTrigger;
@@ -84,7 +84,7 @@ namespace NorvoNix
         protected override void init(string[] dataArray)
         {
             int deviceID = int.Parse(dataArray[2]);
-            numTempInputs = Constants.Phid_Device_Def[deviceID, 3];
+            numInputs = Constants.Phid_Device_Def[deviceID, 3];
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace NorvoNix
     /// </summary>
     public class JalvavanWeightSensor:Jalvavan
     {
-        private int numTempInputs;
+        private int numInputs;
         private double Weight;
         private double lastweight;
         private double WeightChangeTrigger;
@@ -97,7 +97,7 @@ namespace NorvoNix
         protected override void init(string[] dataArray)
         {
             int deviceID = int.Parse(dataArray[2]);
-            numTempInputs = Constants.Phid_Device_Def[deviceID, 3];
+            numInputs = Constants.Phid_Device_Def[deviceID, 3];
         }
 
         protected override void gotData(string[] dataArray)
