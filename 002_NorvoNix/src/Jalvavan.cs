@@ -349,28 +349,28 @@ namespace NorvoNix
 			Close();
 		}
 
-		public void setDeviceType(string string1){
-			deviceType = string1;
+		public void setDeviceType(string type){
+			deviceType = type;
 		}
 
-		public void setDeviceVersion(int i){
-			deviceVersion = i;
+		public void setDeviceVersion(int version){
+			deviceVersion = version;
 		}
 
-		public void setSerialNumber(int i){
-			serialNumber = i;
+		public void setSerialNumber(int serial){
+			serialNumber = serial;
 		}
 
-		public void setServerAddress(string i){
-			IPAddr = i;
+		public void setServerAddress(string address){
+			IPAddr = address;
 		}
 
-		public void setServerPort(int i){
-			Port = i;
+		public void setServerPort(int port){
+			Port = port;
 		}
 
-		public void setServerID(int i){
-			ServerID = i;
+		public void setServerID(int id){
+			ServerID = id;
 		}
 
 		public int GetSerialNumber(){
