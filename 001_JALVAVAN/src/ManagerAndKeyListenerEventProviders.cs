@@ -33,7 +33,7 @@ namespace JALVAVAN
             m_ConnectionPointContainer.FindConnectionPoint(ref outGoingInterfaceIID, out tmpConnectionPoint);
             // FindConnectionPoint fills tmpConnectionPoint through its out parameter, and the add
             // accessors test this stored field against null to decide whether Init must run.
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
    
             // Each Init makes a fresh, empty list, so nothing from before the last full teardown
             // carries over; the OnAttach, OnDetach and OnError sinks all share this one list.
@@ -341,7 +341,7 @@ namespace JALVAVAN
             // Retrieving the pointer to the ConnectionPointContainer.
             m_ConnectionPointContainer.FindConnectionPoint(ref outGoingInterfaceIID, out tmpConnectionPoint);
             // The add accessors test this field against null to decide whether Init must run.
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
    
             // The OnKeyChange and OnKeyRemoval sinks share this list, which starts empty after
             // every Init.

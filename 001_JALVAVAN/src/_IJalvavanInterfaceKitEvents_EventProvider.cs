@@ -55,7 +55,7 @@ namespace JALVAVAN
 			m_ConnectionPointContainer.FindConnectionPoint (ref IID_I_Jalvavan_InterfaceKit_Events, out pCP);
 			// If lookup fails, FindConnectionPoint throws before this assignment, so the provider
 			// stays in its empty state.
-			m_ConnectionPoint = (IConnectionPoint) pCP;
+			m_ConnectionPoint = pCP;
 
 			// Create the list of sink helpers
 			m_aEventSinkHelpers = new ArrayList ();

@@ -38,7 +38,7 @@ namespace JALVAVAN
 			Guid tmpEventGuid = new Guid(new byte[] {
 				0x45, 0x49, 0x48, 0x50, 0x45, 0x47, 0x53, 0x54, 0x20, 0, 0, 0, 0, 0, 0, 0xD });
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpEventGuid, out cpoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)cpoint;
+			m_ConnectionPoint = cpoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 	

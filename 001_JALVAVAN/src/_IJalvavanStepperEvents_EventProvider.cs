@@ -46,7 +46,7 @@ namespace JALVAVAN {
             // Failure surfaces as an exception from this ComTypes call. m_ConnectionPoint then
             // stays null, so the next add_ tries Init again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref outGoingInterfaceIID, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             // A brand-new list, so after a full release no sink from an earlier round of
             // subscriptions is carried into the new one.
             m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -55,7 +55,7 @@ namespace JALVAVAN
 
 			// Retrieve the corresponding connection point
 			m_ConnectionPointContainer.FindConnectionPoint (ref IID_I_Jalvavan_TemperatureSensor_Events, out pCP);
-			m_ConnectionPoint = (IConnectionPoint) pCP;
+			m_ConnectionPoint = pCP;
 
 			// Create the list of sink helpers
 			m_aEventSinkHelpers = new ArrayList ();

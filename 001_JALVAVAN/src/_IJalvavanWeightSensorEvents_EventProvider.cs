@@ -47,7 +47,7 @@ namespace JALVAVAN {
             // neither field below is set, and the add_ call that triggered Init throws without
             // subscribing.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref outGoingInterfaceIID, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             // The list is replaced rather than cleared. Init only runs while m_ConnectionPoint is
             // null, which is true at construction or after a remove_ nulled both fields together.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
