@@ -159,7 +159,6 @@ namespace NorvoNix
 					int sn = int.Parse(s.Substring(2).Trim());
 					if(sn==serial || serial == -1) {
 						ip = temp.ToString().Split(':')[0];
-						listener.Close();
 					}else
 					{
 						Console.WriteLine("Got a UDP packet with the wrong serial number");
