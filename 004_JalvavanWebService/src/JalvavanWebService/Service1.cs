@@ -85,7 +85,7 @@ namespace JalvavanWebService
             if (exit) {
                 return;
             }
-            if (!exit && retryCount < 10) {
+            if (retryCount < 10) {
                 retryCount++;
                 remoteDebug.debug.Append(Environment.NewLine + "Restarting The WebService because it died unexpectedly..." + Environment.NewLine + Environment.NewLine + Environment.NewLine);
                 server.Close();
