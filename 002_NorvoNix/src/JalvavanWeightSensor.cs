@@ -13,6 +13,7 @@ namespace NorvoNix
         private double lastweight;
         private double WeightChangeTrigger;
         private bool stateImperial;
+        private const double PoundsPerKilogram = 2.20462262;
 
         /// <summary>
         /// Starting values of -500 make the first real reading fire an event, unless the trigger is
@@ -76,7 +77,7 @@ namespace NorvoNix
         {
             double val = Weight;
             if (stateImperial)
-                val = val * 2.20462262;
+                val = val * PoundsPerKilogram;
             return val;
         }
         public double GetWeightChangeTrigger()
@@ -111,7 +112,7 @@ namespace NorvoNix
             {
                 double cal = val;
                 if (stateImperial)
-                    cal = val * 2.20462262;
+                    cal = val * PoundsPerKilogram;
                 // Only the event value is converted. lastweight keeps the raw reading.
                 this.OnWeightChange(new WeightChangeEventArgs(cal));
                 lastweight = val;
