@@ -20,7 +20,7 @@ namespace Tests
         public readonly string folder;
         public readonly int port;
         /// <summary>What it printed so far, a line an entry.</summary>
-        public readonly List<string> output = new List<string>();
+        private readonly List<string> output = new List<string>();
         private Process process;
 
         public StandIn(int port, params string[] boards)
